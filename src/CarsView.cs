@@ -529,7 +529,7 @@ public class CarsView : ViewMono {
 		else {
 			// Computes the time left until the clock next reaches last's time of day, in local
 			// time. Example: last 10:30:20, now 14:45:50 gives h 20, m 45 (h 19), s 30 (m 44), so
-			// 19:44:30. Equal hours give 24.
+			// 19:44:30. Equal hours give 24, or 0 when now's minutes and seconds are before last's.
 			if(now.Hour > last.Hour)
 			{
 				h = 24 - now.Hour + last.Hour ;
@@ -539,7 +539,7 @@ public class CarsView : ViewMono {
 				h = last.Hour - now.Hour;
 			}
 			else {
-				h = 24;
+				h = now.Minute * 60 + now.Second < last.Minute * 60 + last.Second ? 0 : 24;
 			}
 		 	
 			if(now.Minute > last.Minute)

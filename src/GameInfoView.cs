@@ -74,11 +74,11 @@ public class GameInfoView : ViewMono
 	public  void ShowLimitTime(float time,int index)
 	{
 		// The cast applies to time before dividing, so this is whole-minute integer division.
-		// 125.37 gives mi 2, se 5.37, sec 5 and mil 0.37.
+		// 125.37 gives mi 2, se 5.37, sec 5 and mil 37 hundredths.
 		int mi = (int)time / 60;
 		float se = time - mi * 60;
 		int sec = (int)se;
-		float mil = se - sec;
+		float mil = (se - sec) * 100;
 		// Only indexes 1 to 3 map to a star label. Other values change nothing.
 		switch(index)
 		{
