@@ -32,10 +32,9 @@ public static class Scene
 		return Img(parent, name).gameObject.AddComponent<Button>();
 	}
 
-	private static void Texts(GameObject parent, params string[] names)
+	private static Text[] Texts(GameObject parent, params string[] names)
 	{
-		foreach (var name in names)
-			Node(parent, name).AddComponent<Text>();
+		return names.Select(name => Node(parent, name).AddComponent<Text>()).ToArray();
 	}
 
 	private static void Buttons(GameObject parent, params string[] names)
@@ -123,8 +122,8 @@ public static class Scene
 			Img(root, "imgFuel");
 			Texts(root, "txtCurrentSpeed", "txtRank", "txtCarsNum", "txtLap", "txtLapNum", "txtMinute", "txtSecond", "txtMilliSecond",
 				"txtBestMinute", "txtBestSecond", "txtBestMilliSecond", "txtSafeTime", "txtFlyTime", "txtFullTime");
-			foreach (var name in new[] { "txtThreeStar", "txtTwoStar", "txtOneStar" })
-				Node(root, name, false).AddComponent<Text>();
+			foreach (var text in Texts(root, "txtThreeStar", "txtTwoStar", "txtOneStar"))
+				text.gameObject.SetActive(false);
 		});
 		hud.Show(1, 23, 45, 2, 8, 3);
 		hud.ShowLimitTime(125.37f, 3);
@@ -132,20 +131,20 @@ public static class Scene
 		hud.ShowLimitTime(180, 1);
 		var level = Root<UILevel>("UILevel", (root, item) =>
 		{
-			Texts(root, "txtLevel", "txtName");
+			var texts = Texts(root, "txtLevel", "txtName");
+			Set(item, "txtLevel", texts[0]);
+			Set(item, "txtName", texts[1]);
 			Set(item, "btnBg", Btn(root, "btnBg"));
 			Set(item, "imgLock", Img(root, "imgLock"));
 			Set(item, "imgStars", Enumerable.Range(0, 3).Select(i => Img(root, "imgStar" + i)).ToArray());
-			Set(item, "txtLevel", root.GetComponentsInChildren<Text>(true)[0]);
-			Set(item, "txtName", root.GetComponentsInChildren<Text>(true)[1]);
 		});
 		level.OnClickLevel = index => Console.WriteLine("level chosen: " + index);
 		level.UpdateInfo(new Level { Index = 3, Name = "Harbour", Star = 2, Lock = false });
 		var map = Root<MapSelelct>("MapSelelct", (root, item) =>
 		{
-			Texts(root, "mapName", "modeName");
-			item.mapName = root.GetComponentsInChildren<Text>(true)[0];
-			item.modeName = root.GetComponentsInChildren<Text>(true)[1];
+			var texts = Texts(root, "mapName", "modeName");
+			item.mapName = texts[0];
+			item.modeName = texts[1];
 			item.img = Img(root, "imgMap");
 			item.stars = Enumerable.Range(0, 3).Select(i => Img(root, "imgMapStar" + i)).ToArray();
 			foreach (var star in item.stars)
