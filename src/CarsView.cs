@@ -313,11 +313,9 @@ public class CarsView : ViewMono {
 	{
 		// Only one display car exists at a time, so the previous one is destroyed first.
 		DestroyCar ();
-		GameObject tempObj = (GameObject)Instantiate(GameContext.gameContext.prefabs[id]);
-		CurrCarObj = tempObj;
-		Rigidbody tempRigidbody = CurrCarObj.GetComponent<Rigidbody>();
+		CurrCarObj = (GameObject)Instantiate(GameContext.gameContext.prefabs[id]);
 		// Kinematic, so physics does not move the showroom car.
-		tempRigidbody.isKinematic = true;
+		CurrCarObj.GetComponent<Rigidbody>().isKinematic = true;
 		// worldPositionStays is false, and scale and position are then reset so the car sits
 		// exactly at CarPos.
 		CurrCarObj.transform.SetParent(CarPos,false);
@@ -350,7 +348,7 @@ public class CarsView : ViewMono {
 		ImgDict[imgFuel].fillAmount = car.CurrentFuel /  30;
 		ImgDict[imgAcc].fillAmount = car.CurrentAcc / 8000;
 		// carLevel must have a sprite for every value of car.carLevel.
-		ImgDict [imgLevel].sprite = carLevel [(int)car.carLevel];
+		ImgDict [imgLevel].sprite = carLevel [car.carLevel];
 		ImgDict [imgUp].gameObject.SetActive (false);
 		ImgDict [imgColor].gameObject.SetActive (false);
 		ImgDict [imgCarInfo].gameObject.SetActive (true);
