@@ -142,7 +142,7 @@ public class CarsView : ViewMono {
 			if(ImgDict [imgBonus].gameObject.activeSelf) {
 				ImgDict [imgBonus].gameObject.SetActive (false);
 				CarPos.gameObject.SetActive (true);
-			} else if (ImgDict ["imgColor"].gameObject.activeSelf) {
+			} else if (ImgDict [imgColor].gameObject.activeSelf) {
 				OnSendMessage(ViewEvent.ColorRest,null);
 				OnBtnShowColor();
 				ImgDict [imgCarInfo].gameObject.SetActive (true);
